@@ -1,0 +1,6 @@
+public class BossRankButtonInfo
+{
+    public int Season;
+    public int Type;
+    public int Time;
+}

@@ -1,0 +1,5 @@
+public class OverServerRankRewardConfig
+{
+    public string Condition;
+    public bagReward Reward;
+}

@@ -1,0 +1,6 @@
+public class OverServerRewardConfig
+{
+    public int ID;
+    public int Point;
+    public bagReward Reward;
+}

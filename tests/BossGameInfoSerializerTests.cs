@@ -132,14 +132,16 @@ public class BossGameInfoSerializerTests
         BossGameInfo existing = new BossGameInfo { Version = "old", BagReward = bags };
         BossGameInfo update = new BossGameInfo { Version = "new", BagReward = new Dictionary<int, bagReward> { { 2, Bag(2) } } };
 
-        object merged = Deserialize(Serialize(update), existing, typeof(BossGameInfo));
+        byte[] data = Serialize(update);
+
+        object merged = Deserialize(data, existing, typeof(BossGameInfo));
 
         Assert.Same(existing, merged);
         Assert.Equal("new", existing.Version);
         Assert.Same(bags, existing.BagReward);
         Assert.Equal(new[] { 1, 2 }, existing.BagReward.Keys);
         Assert.Equal(2, existing.BagReward[2].Gold);
-        Assert.ThrowsAny<ArgumentException>(() => Deserialize(Serialize(update), existing, typeof(BossGameInfo)));
+        Assert.ThrowsAny<ArgumentException>(() => Deserialize(data, existing, typeof(BossGameInfo)));
     }
 
     [Fact]

@@ -171,7 +171,7 @@ public sealed class BossGameInfoSerializer : TypeModel
     }
 
     /// <summary>
-    /// A null info means a new object is created, and only once at least one field is present. A
+    /// A null info means a new object is created, at the first field or after an empty message. A
     /// non-null info is updated in place: scalar and string fields are overwritten, and
     /// dictionaries are extended.
     /// </summary>
@@ -879,7 +879,7 @@ public sealed class BossGameInfoSerializer : TypeModel
 
     /// <summary>
     /// A missing field 1 or 2 falls back to the passed-in pair, which is (0, 0) in every call made
-    /// in this class.
+    /// in this class except from ReadIntPair, which hands on the caller's pair.
     /// </summary>
     private static KeyValuePair<int, int> Read(KeyValuePair<int, int> pair, ProtoReader reader)
     {
